@@ -6,9 +6,9 @@ using UnityEngine.UI;
 /// </summary>
 public class OpenLink : MonoBehaviour
 {
-    public void OpenURL(string str)
+    public void OpenURL(string url)
     {
         // The string goes to the platform unchanged; nothing checks it first.
-        Application.OpenURL(str);
+        Application.OpenURL(url);
     }
 }
