@@ -23,7 +23,7 @@ public class WaypointSystem : MonoBehaviour {
 		curLevel = newLevel.GetComponent<Level> ();
 		idPoint = 0;
 		curLevel.waypoints [1].SetActive (true);
-		player.transform.position = curLevel.waypoints [0].transform.position;
+		player.position = curLevel.waypoints [0].transform.position;
 		arrow.ChangeTarget (curLevel.waypoints [1].transform);
 		arrow.isActive = true;
 		idHumans = curLevel.curHumans;
